@@ -155,7 +155,7 @@ namespace WindowsApplication1
 	
 		private void SlideView_DoubleClick(object sender, System.EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 
 		private void SlideView_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -280,7 +280,7 @@ namespace WindowsApplication1
 			}
 			else
 			{
-				this.Dispose();
+				this.Close();
 			}
 		}
 
