@@ -18,6 +18,7 @@ namespace SlideShow.Tests
 		const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		protected MainForm form;
 		static Timer dialogTimer;
+		static List<string> tempFiles = new List<string>();
 
 		[SetUp]
 		public void Open()
@@ -33,6 +34,8 @@ namespace SlideShow.Tests
 			form.Dispose();
 			if (dialogTimer != null)
 				dialogTimer.Dispose();
+			tempFiles.ForEach(File.Delete);
+			tempFiles.Clear();
 		}
 
 		protected static object Call(object o, string method, params object[] args)
@@ -141,7 +144,9 @@ namespace SlideShow.Tests
 
 		protected static string TempFile(string extension)
 		{
-			return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+			tempFiles.Add(file);
+			return file;
 		}
 
 		/// <summary>
