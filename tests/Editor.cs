@@ -56,7 +56,7 @@ namespace SlideShow.Tests
 		protected MainObject Place(string item, int x, int y)
 		{
 			Menu(item);
-			Call(form, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+			Mouse(form, "OnMouseDown", x, y);
 			Control[] stage = Stage();
 			return (MainObject)stage[stage.Length - 1];
 		}
