@@ -605,13 +605,7 @@ namespace WindowsApplication1
                 {
                     using (StreamReader sr = File.OpenText(outFile))
                     {
-                        string s = "";
-                        while ((s = sr.ReadLine()) != null)
-                        {
-                            // Lines are joined with no separator, so the "\n" written after each
-                            // slide on save disappears here.
-                            tempData += s;
-                        }
+                        tempData = sr.ReadToEnd();
 
                         parseDatFromString(tempData);
 
@@ -698,7 +692,8 @@ namespace WindowsApplication1
         {
 
             // Visits every slide in turn so each list reflects its on-stage controls and
-            // positions. It ends with the last slide current.
+            // positions, then puts the slide that was current back on the stage.
+            int pickedSlide = m_currentSlide;
             for(int i=0; i< m_totalSlides; i++)
             {
                 refreshCurrentSlide();
@@ -706,6 +701,8 @@ namespace WindowsApplication1
                 resetCurrentSlide();
                 arrangeCurrentSlide();
             }
+            m_currentSlide = pickedSlide;
+            resetCurrentSlide();
 
               arrangeCurrentSlide(); 
               MainObject[][] data = listToArray();

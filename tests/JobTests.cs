@@ -183,7 +183,7 @@ namespace SlideShow.Tests
 		public void FileOpen()
 		{
 			TextControl text = (TextControl)Place("textBoxToolStripMenuItem", 300, 200);
-			text.Caption = "Hello";
+			text.Caption = "Hello\nWorld";
 			text.ForeColor = Color.Red;
 			text.Animation = text.Animation_Right;
 			Menu("newSlideToolStripMenuItem");
@@ -200,7 +200,7 @@ namespace SlideShow.Tests
 			Assert.AreEqual(Color.Blue.ToArgb(), Slides()[1].BackColor.ToArgb());
 			TextControl loaded = (TextControl)Stage()[0];
 			Assert.AreEqual(1, Stage().Length);
-			Assert.AreEqual("Hello", loaded.Caption);
+			Assert.AreEqual("Hello\nWorld", loaded.Caption);
 			Assert.AreEqual(Color.Red.ToArgb(), loaded.ForeColor.ToArgb());
 			Assert.AreEqual(new Point(300, 200), loaded.Location);
 			Assert.AreEqual(10001, loaded.Animation);
@@ -216,6 +216,9 @@ namespace SlideShow.Tests
 			TextControl text = (TextControl)Place("textBoxToolStripMenuItem", 300, 200);
 			text.Animation = text.Animation_Right;
 			Menu("newSlideToolStripMenuItem");
+			Call(Slides()[1], "OnClick", EventArgs.Empty);
+			MainObject second = Place("pictureToolStripMenuItem", 50, 60);
+			Call(Slides()[0], "OnClick", EventArgs.Empty);
 			List<int> clicked = new List<int>();
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 			timer.Interval = 100;
@@ -242,6 +245,8 @@ namespace SlideShow.Tests
 			Menu("slideViewToolStripMenuItem");
 			CollectionAssert.AreEqual(new[] { 0, 1 }, clicked);
 			Assert.IsTrue(form.Enabled);
+			CollectionAssert.AreEqual(new[] { text }, Stage());
+			Assert.IsNull(second.Parent);
 			Menu("slideViewToolStripMenuItem");
 			timer.Dispose();
 			Assert.IsTrue(form.Enabled);
