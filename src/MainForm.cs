@@ -177,7 +177,7 @@ namespace WindowsApplication1
                 newMainObj = new PictureControl();
 
             newMainObj.Name = "newCustomControl";
-            newMainObj.Size = textControl1.Size;
+            newMainObj.Size = size;
             newMainObj.Location = Location;
             newMainObj.Animation = Animation;
             if (type == "TextControl")
@@ -206,7 +206,7 @@ namespace WindowsApplication1
                 newMainObj = new PictureControl();
 
             newMainObj.Name = "newCustomControl";
-            newMainObj.Size = textControl1.Size;
+            newMainObj.Size = size;
             newMainObj.Location = Location;
             newMainObj.Animation = Animation;
 
@@ -363,6 +363,7 @@ namespace WindowsApplication1
             for (int i = 0; i < clist.Length; i++)
             {
                 SlidePanel.Controls.Remove(clist[i]);
+                clist[i].Dispose();
             }
 
             clist = this.Controls.Find("newCustomControl", false);
@@ -371,6 +372,11 @@ namespace WindowsApplication1
             {
                 this.Controls.Remove(clist[i]);
             }
+
+            // Every element of every slide goes with the deck, on stage or not.
+            foreach (ArrayList slide in m_SlideContainer)
+                foreach (Control obj in slide)
+                    obj.Dispose();
             
             m_totalSlides = 0;
             m_currentSlide = 1;
@@ -611,7 +617,14 @@ namespace WindowsApplication1
 
                     }
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    // A file that fails to parse is not left half loaded, and the user is told.
+                    if (tempData.Length > 0) unLoadAllData();
+                    MessageBox.Show("The file could not be opened.", "SlideShow");
+                }
+                // A file that held no slide still leaves one white slide to work on.
+                if (m_totalSlides == 0) addSlide("White");
 
             }
 
@@ -648,7 +661,7 @@ namespace WindowsApplication1
                     string caption = parseBetweenStrings((string)customcontrolData[j], "<caption>", "</caption>");
                     string image = parseBetweenStrings((string)customcontrolData[j], "<image>", "</image>");
                     string foreColor = parseBetweenStrings((string)customcontrolData[j], "<forecolor>", "</forecolor>");
-                    Point tempLoc = (Point)pointConverter.ConvertFromString(location);
+                    Point tempLoc = (Point)pointConverter.ConvertFromInvariantString(location);
                     bool addToStage = false;
                     if (i == 0) addToStage = true;
                     // Only the first slide's controls go on the form; the others wait in their

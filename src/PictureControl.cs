@@ -22,6 +22,8 @@ namespace WindowsApplication1
 			set
 			{
 				this.mPath = value;
+				// The picture it replaces is released, so its file is no longer held open.
+				if(this.picture != null) this.picture.Dispose();
 				try
 				{
 					// If the file can't be loaded, the embedded sample is shown, but Path keeps
@@ -95,8 +97,7 @@ namespace WindowsApplication1
 				return;
 			}
 			string path = this.browseDialog.FileName;
-			this.picture = Image.FromFile(path);
-			this.mPath = path;
+			this.Path = path;
 			this.Height = this.picture.Height;
 			this.Width = this.picture.Width;
 			this.Invalidate();

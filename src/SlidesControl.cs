@@ -115,9 +115,12 @@ namespace WindowsApplication1 {
 			// 310.
 			Rectangle rect = new Rectangle(num / 2, num / 2, Width - num - num / 2, Height - num - num / 2);
 			e.Graphics.DrawRectangle(p, rect);
+			p.Dispose();
 
 			//Draw the content
 			e.Graphics.DrawString(mText, f, Brushes.Black, center, sf);
+			f.Dispose();
+			sf.Dispose();
 		}
 	}
 }

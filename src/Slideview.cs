@@ -201,6 +201,7 @@ namespace WindowsApplication1
 						System.Drawing.SolidBrush solidBrush = new System.Drawing.SolidBrush(c);
 				
 						e.Graphics.DrawString(cCtrl.Caption,font,solidBrush,s1,format);
+						solidBrush.Dispose();
 					}
 				}
 				else
@@ -228,6 +229,8 @@ namespace WindowsApplication1
 				}
 				
 			}
+			font.Dispose();
+			format.Dispose();
 			// Invalidating from inside Paint requests another paint at once, which is what drives
 			// the animation loop.
 			this.Invalidate();

@@ -62,6 +62,9 @@ namespace WindowsApplication1
 				mText = "none";
 			}
 			e.Graphics.DrawString(this.mText,font,solidBrush1,p,format);
+			solidBrush1.Dispose();
+			font.Dispose();
+			format.Dispose();
 			
 			createOutLine(e.Graphics,this.Width,this.Height);
 			base.OnPaint (e);

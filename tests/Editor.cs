@@ -78,10 +78,10 @@ namespace SlideShow.Tests
 		}
 
 		/// <summary>
-		/// Starts a timer that presses the Accept or Cancel button of the next modal dialog and
-		/// returns the list that then holds the dialog's form.
+		/// Starts a timer that presses the Accept or Cancel button of the next modal dialogs, one
+		/// by default, and returns the list that then holds the dialogs' forms.
 		/// </summary>
-		protected static List<Form> Answer(bool accept)
+		protected static List<Form> Answer(bool accept, int dialogs = 1)
 		{
 			List<Form> answered = new List<Form>();
 			Timer timer = dialogTimer = new Timer();
@@ -91,10 +91,11 @@ namespace SlideShow.Tests
 				foreach (Form f in new ArrayList(Application.OpenForms))
 				{
 					IButtonControl button = accept ? f.AcceptButton ?? Find(f, "OK") : f.CancelButton;
-					if (f.Modal && button != null)
+					if (f.Modal && button != null && !answered.Contains(f))
 					{
-						timer.Dispose();
 						answered.Add(f);
+						if (answered.Count == dialogs)
+							timer.Dispose();
 						button.PerformClick();
 						return;
 					}

@@ -194,7 +194,17 @@ namespace SlideShow.Tests
 			Menu("newToolStripMenuItem");
 			((OpenFileDialog)Field(form, "openDialog")).FileName = file;
 			Answer(true);
-			Menu("openToolStripMenuItem");
+			// The saved location "300,200" is read the same where lists are separated by ";".
+			System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				Menu("openToolStripMenuItem");
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 
 			Assert.AreEqual(2, Slides().Length);
 			Assert.AreEqual(Color.Blue.ToArgb(), Slides()[1].BackColor.ToArgb());

@@ -43,6 +43,30 @@ namespace SlideShow.Tests
 		}
 
 		[Test]
+		public void FileThatCannotBeOpenedLeavesOneSlide()
+		{
+			Place("textBoxToolStripMenuItem", 300, 200);
+			Menu("newSlideToolStripMenuItem");
+			string file = TempFile(".apf");
+			File.WriteAllText(file, "<Slide><bgColor>Red</bgColor><object> <type>TextControl</type><location>300</location>"
+				+ "<animation>1005</animation><caption>a</caption><forecolor>Red</forecolor></object> </Slide> \n");
+			((OpenFileDialog)Field(form, "openDialog")).FileName = file;
+			List<Form> answered = Answer(true, 2);
+			Menu("openToolStripMenuItem");
+			Assert.AreEqual(2, answered.Count);
+			Assert.AreEqual(1, Slides().Length);
+			Assert.IsEmpty(Stage());
+			Assert.AreEqual(1, form.m_SlideContainer.Count);
+
+			File.WriteAllText(file, "");
+			Answer(true);
+			Menu("openToolStripMenuItem");
+			Assert.AreEqual(1, Slides().Length);
+			Place("textBoxToolStripMenuItem", 300, 200);
+			Assert.AreEqual(1, SlideList(1).Count);
+		}
+
+		[Test]
 		public void PictureThatCannotBeLoadedKeepsTheSample()
 		{
 			MainObject picture = Place("pictureToolStripMenuItem", 300, 200);
@@ -54,6 +78,23 @@ namespace SlideShow.Tests
 			path.SetValue(picture, file);
 			Assert.AreEqual(new Size(120, 90), ((Image)Field(picture, "picture")).Size);
 			Assert.AreEqual(file, Field(picture, "mPath"));
+			((OpenFileDialog)Field(picture, "browseDialog")).FileName = file;
+			Answer(true);
+			Call(picture, "OnDoubleClick", EventArgs.Empty);
+			Assert.AreEqual(new Size(120, 90), ((Image)Field(picture, "picture")).Size);
+		}
+
+		[Test, Timeout(10000)]
+		public void DashedLineWithAShortStepIsDrawn()
+		{
+			Type type = typeof(MainObject).Assembly.GetType("WindowsApplication1.dottedLine");
+			object line = Activator.CreateInstance(type, 0, 0, 100, 0, 1, 4, 60);
+			using (Bitmap bitmap = new Bitmap(110, 10))
+			using (Graphics g = Graphics.FromImage(bitmap))
+			{
+				Call(line, "drawLine", g);
+				Assert.AreNotEqual(0, bitmap.GetPixel(50, 0).A);
+			}
 		}
 
 		[Test]
