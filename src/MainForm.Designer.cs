@@ -362,9 +362,9 @@ namespace WindowsApplication1
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "MainForm";
             this.Text = "SlideShow";
-            this.Click += new System.EventHandler(this.Form1_Click);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Click += new System.EventHandler(this.MainForm_Click);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.SlidePanel.ResumeLayout(false);

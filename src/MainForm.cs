@@ -27,7 +27,7 @@ namespace WindowsApplication1
             m_SlideContainer = new ArrayList();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
          
             addSlide("White");
@@ -110,30 +110,30 @@ namespace WindowsApplication1
             b_readyToDrawImage = false;
         }
 
-        private void Form1_Click(object sender, EventArgs e)
+        private void MainForm_Click(object sender, EventArgs e)
         {
             animationToolStripMenuItem.Enabled = false;  
         }
 
         private void addSlide(string bgColor)
         {
-            SlidesControl newCustomControlObj = new SlidesControl();
-            newCustomControlObj.Name = "newSlideObject";
-            newCustomControlObj.Size = slideCtrl.Size;
-            newCustomControlObj.Location = slideCtrl.Location;
-            newCustomControlObj.Top = 20;
-            newCustomControlObj.Left = 0;
-            newCustomControlObj.AutoSize = false;
-            newCustomControlObj.BackColor = System.Drawing.ColorTranslator.FromHtml(bgColor);
-            newCustomControlObj.BorderStyle = BorderStyle.FixedSingle;
-            newCustomControlObj.Visible = true;
+            SlidesControl newSlide = new SlidesControl();
+            newSlide.Name = "newSlideObject";
+            newSlide.Size = slideCtrl.Size;
+            newSlide.Location = slideCtrl.Location;
+            newSlide.Top = 20;
+            newSlide.Left = 0;
+            newSlide.AutoSize = false;
+            newSlide.BackColor = System.Drawing.ColorTranslator.FromHtml(bgColor);
+            newSlide.BorderStyle = BorderStyle.FixedSingle;
+            newSlide.Visible = true;
             // This caption is parsed back into a slide number in runTimeSlide_Click, so its format
             // has to stay "Slide " followed by the number.
-            newCustomControlObj.Text = ("Slide " + (m_totalSlides + 1));
+            newSlide.Text = ("Slide " + (m_totalSlides + 1));
             // Each slide owns one ArrayList of its objects at the same index in m_SlideContainer.
             m_SlideContainer.Add(new ArrayList());
             
-            newCustomControlObj.Click += new EventHandler(runTimeSlide_Click);
+            newSlide.Click += new EventHandler(runTimeSlide_Click);
 
             m_totalSlides++;
 
@@ -141,13 +141,13 @@ namespace WindowsApplication1
             // match.
             if (m_totalSlides == 1)
             {
-                newCustomControlObj.Selected = true;
-                this.BackColor = newCustomControlObj.BackColor;
-                m_selectedSlide = newCustomControlObj;
+                newSlide.Selected = true;
+                this.BackColor = newSlide.BackColor;
+                m_selectedSlide = newSlide;
             }
 
 
-            SlidePanel.Controls.Add(newCustomControlObj);
+            SlidePanel.Controls.Add(newSlide);
 
             // Restacks every thumbnail straight under the one before it, using each one's own
             // height, after the new one is added.
@@ -221,21 +221,21 @@ namespace WindowsApplication1
         /// Each menu choice allows one placement at the click point. The flag is cleared first, so
         /// the next click places nothing.
         /// </summary>
-        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        private void MainForm_MouseDown(object sender, MouseEventArgs e)
         {
-            Point outlet = new Point(e.X, e.Y);
+            Point clickPoint = new Point(e.X, e.Y);
 
             if (b_readyToDrawText)
             {
 
                 b_readyToDrawText = false;
-                insertCustomControl("TextControl", outlet, textControl1.Size, 1005, true);
+                insertCustomControl("TextControl", clickPoint, textControl1.Size, 1005, true);
                 return;
             }
             if (b_readyToDrawImage)
             {
                 b_readyToDrawImage = false;
-                insertCustomControl("PictureControl", outlet, pictureControl1.Size, 1005, true);
+                insertCustomControl("PictureControl", clickPoint, pictureControl1.Size, 1005, true);
             }
         }
 
@@ -300,9 +300,9 @@ namespace WindowsApplication1
 
             Control[] clist = SlidePanel.Controls.Find("newSlideObject", false);
 
-            foreach (Control ccsc in clist)
+            foreach (Control slide in clist)
             {
-                ((SlidesControl)ccsc).Selected = false;
+                ((SlidesControl)slide).Selected = false;
             }
 
             ((SlidesControl)sender).Selected = true;
@@ -540,37 +540,37 @@ namespace WindowsApplication1
 
             MainObject[][] arrayData = listToArray();
 
-            string tmpJson = "";
+            string fileText = "";
 
             for (int i = 0; i < arrayData.Length; i++)
             {
-                tmpJson += "<Slide>";
+                fileText += "<Slide>";
                 string tempBgColor = System.Drawing.ColorTranslator.ToHtml(m_backColor[i]);
-                tmpJson += ("<bgColor>" + (tempBgColor) + "</bgColor>");
+                fileText += ("<bgColor>" + (tempBgColor) + "</bgColor>");
 
                 for (int j = 0; j < arrayData[i].Length; j++)
                 {
                     string type = findCast(arrayData[i][j]);
-                    tmpJson += ("<object> <type>" + (type) + "</type>");
-                    tmpJson += ("<location>" + arrayData[i][j].Left + "," + arrayData[i][j].Top + "</location>");
-                    tmpJson += ("<animation>" + arrayData[i][j].Animation + "</animation>");
+                    fileText += ("<object> <type>" + (type) + "</type>");
+                    fileText += ("<location>" + arrayData[i][j].Left + "," + arrayData[i][j].Top + "</location>");
+                    fileText += ("<animation>" + arrayData[i][j].Animation + "</animation>");
 
                     if (type == "TextControl")
                     {
-                        tmpJson += ("<caption>" + ((TextControl)arrayData[i][j]).Caption + "</caption>");
+                        fileText += ("<caption>" + ((TextControl)arrayData[i][j]).Caption + "</caption>");
                         string tmpCol = System.Drawing.ColorTranslator.ToHtml(((TextControl)arrayData[i][j]).ForeColor);
-                        tmpJson += ("<forecolor>" + tmpCol + "</forecolor>");
+                        fileText += ("<forecolor>" + tmpCol + "</forecolor>");
                     }
                     else
                     {
-                        tmpJson += ("<image>" + ((PictureControl)arrayData[i][j]).Path + "</image>");
+                        fileText += ("<image>" + ((PictureControl)arrayData[i][j]).Path + "</image>");
 
                     }
-                    tmpJson += ("</object>");
+                    fileText += ("</object>");
 
                 }
 
-                tmpJson += " </Slide> \n";
+                fileText += " </Slide> \n";
             }
             saveDialog.Filter = "All presentation files |*.apf";
             if (saveDialog.ShowDialog() != DialogResult.OK) return;
@@ -582,7 +582,7 @@ namespace WindowsApplication1
                     File.Delete(outFile);
                 using (FileStream fs = File.Create(outFile))
                 {
-                    byte[] temp = new UTF8Encoding(true).GetBytes(tmpJson);
+                    byte[] temp = new UTF8Encoding(true).GetBytes(fileText);
                     fs.Write(temp, 0, temp.Length);
                 }
             }
@@ -603,17 +603,17 @@ namespace WindowsApplication1
 
             openDialog.Filter = "All presentation files |*.apf";
             if (openDialog.ShowDialog() != DialogResult.OK) return;
-            string outFile = openDialog.FileName;
-            if (outFile.Length > 0)
+            string inFile = openDialog.FileName;
+            if (inFile.Length > 0)
             {
                 string tempData = "";
                 try
                 {
-                    using (StreamReader sr = File.OpenText(outFile))
+                    using (StreamReader sr = File.OpenText(inFile))
                     {
                         tempData = sr.ReadToEnd();
 
-                        parseDatFromString(tempData);
+                        parseDataFromString(tempData);
 
                     }
                 }
@@ -631,7 +631,7 @@ namespace WindowsApplication1
         }
 
 
-        private void parseDatFromString(string info)
+        private void parseDataFromString(string info)
         {
             TypeConverter pointConverter = TypeDescriptor.GetConverter(typeof(Point));
             ArrayList slidesRawData = getDataBlock(info, "<Slide>", "</Slide>");

@@ -26,14 +26,14 @@ namespace WindowsApplication1
 		public int Animation_None = 10005;
 		
 		private bool isSelected;
-		EventHandler a;
+		EventHandler textSizeChanged;
 		private int mTextLines;
 		private bool mShow;
 		cMouseDown mouseDown;
 		dottedLine line;
 		double dir;
 		int m_animation;
-		bool completed;
+		bool animationStarted;
 		private int x1;
 		private int y1;
 		private int x2;
@@ -46,19 +46,19 @@ namespace WindowsApplication1
 		{
 			add
 			{
-				a += value;
+				textSizeChanged += value;
 			}
 			remove
 			{
-				a -= value;
+				textSizeChanged -= value;
 			}
 		}
 		protected virtual void OnHeightChanged(EventArgs e)
 		{
 			// Invokes the delegates.
-			if (a != null)
+			if (textSizeChanged != null)
 			{
-				a(this, e);
+				textSizeChanged(this, e);
 			}
 		}
 		public bool Selected
@@ -86,7 +86,7 @@ namespace WindowsApplication1
 		public MainObject()
 		{
 			mouseDown = new cMouseDown();
-			completed = false;
+			animationStarted = false;
 			mShow = true;
 			m_animation = Animation_None;
 			InitializeComponent();
@@ -151,18 +151,17 @@ namespace WindowsApplication1
 			}
 		}
 		/// <summary>
-		/// Backed by the field named completed, but it marks that the fly-in has begun, not that it
-		/// has ended.
+		/// Marks that the fly-in has begun.
 		/// </summary>
 		public bool AnimationStarted
 		{
 			get
 			{
-				return completed;
+				return animationStarted;
 			}
 			set
 			{
-				completed = value;
+				animationStarted = value;
 			}
 		}
 		public int X1

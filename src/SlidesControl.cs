@@ -101,7 +101,7 @@ namespace WindowsApplication1 {
 			Point center = new Point(Width / 2, Height / 2 - f.Height / 2);
 
 			//Draw a rectangle around the control indicating the selection
-			int num = 4;
+			int penWidth = 4;
 			Color col = new Color();
 			if (selected) {
 				col = Color.FromArgb(102, 162, 231);
@@ -109,11 +109,11 @@ namespace WindowsApplication1 {
 				col = Color.FromArgb(100, 100, 100);
 			}
 
-			Pen p = new Pen(col, num);
+			Pen p = new Pen(col, penWidth);
 			// A pen of width 4 straddles the rectangle edge, so inset by half the width keeps the
 			// left and top strokes inside the control. E.g. Width 316: x = 2, width 316 - 4 - 2 =
 			// 310.
-			Rectangle rect = new Rectangle(num / 2, num / 2, Width - num - num / 2, Height - num - num / 2);
+			Rectangle rect = new Rectangle(penWidth / 2, penWidth / 2, Width - penWidth - penWidth / 2, Height - penWidth - penWidth / 2);
 			e.Graphics.DrawRectangle(p, rect);
 			p.Dispose();
 

@@ -257,8 +257,8 @@ namespace WindowsApplication1
 		private string findCast(object obj)
 		{
 
-			System.Type tipo = obj.GetType();
-			String s = tipo.ToString();
+			System.Type type = obj.GetType();
+			String s = type.ToString();
 			
 			String[] s1; String s2;
 			char[] tok = {'.'};
