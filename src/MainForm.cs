@@ -52,8 +52,7 @@ namespace WindowsApplication1
 
                 for (int x = 0; x < ((ArrayList)m_SlideContainer[i]).Count; x++)
                 {
-                    MainObject mObject = (MainObject)((ArrayList)m_SlideContainer[i])[x];
-                    Slides[i][x] = mObject;
+                    Slides[i][x] = (MainObject)((ArrayList)m_SlideContainer[i])[x];
                 }
 
             }
@@ -256,13 +255,8 @@ namespace WindowsApplication1
         private string findCast(object obj)
         {
 
-            Type parentType = obj.GetType();
-            string sParentFullName = parentType.ToString();
-            string[] splitMe = sParentFullName.Split('.');
-                       
-            string renderType = splitMe[1];
-
-              return renderType;
+            string typeName = obj.GetType().ToString();
+            return typeName.Split('.')[1];
 
         }
 
@@ -285,11 +279,11 @@ namespace WindowsApplication1
             {
                 if (findCast(clist[i]) == "TextControl")
                 {
-                    ((ArrayList)m_SlideContainer[m_currentSlide - 1]).Add((TextControl)clist[i]);
+                    ((ArrayList)m_SlideContainer[m_currentSlide - 1]).Add(clist[i]);
                 }
                 else if (findCast(clist[i]) == "PictureControl")
                 {
-                    ((ArrayList)m_SlideContainer[m_currentSlide - 1]).Add((PictureControl)clist[i]);
+                    ((ArrayList)m_SlideContainer[m_currentSlide - 1]).Add(clist[i]);
                 }
             }
 
@@ -342,11 +336,11 @@ namespace WindowsApplication1
                  
                    if (findCast(obj) == "TextControl")
                    {
-                        this.Controls.Add((TextControl)((ArrayList)m_SlideContainer[m_currentSlide - 1])[i]);
+                        this.Controls.Add((TextControl)obj);
                    }
                    else if (findCast(obj) == "PictureControl")
                    {
-                       this.Controls.Add((PictureControl)((ArrayList)m_SlideContainer[m_currentSlide - 1])[i]);
+                       this.Controls.Add((PictureControl)obj);
                    }
                 }
         }
@@ -420,8 +414,8 @@ namespace WindowsApplication1
         private void animationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             m_tempObject.X1 = this.Width;
-            m_tempObject.X2 = (int)(((float)m_tempObject.Top / (float)this.Height) * 100);
-            m_tempObject.Y1 = m_tempObject.Y2 = (int)(((float)m_tempObject.Top / (float)this.Height) * 100);
+            m_tempObject.X2 = (int)(((float)m_tempObject.Top / this.Height) * 100);
+            m_tempObject.Y1 = m_tempObject.Y2 = (int)(((float)m_tempObject.Top / this.Height) * 100);
             m_tempObject.Y1 = -10000;
         }
 
@@ -491,7 +485,7 @@ namespace WindowsApplication1
         /// </summary>
         private ArrayList getDataBlock(string fileData, string tag1, string tag2)
         {
-            string str = "   ";
+            string str;
             ArrayList dataIn = new ArrayList();
             int strEnd = 0;
 
@@ -521,8 +515,7 @@ namespace WindowsApplication1
             if (strLength > 1)
             {
                
-                string rtnString = str.Substring(startchar, (strLength - startchar));
-                return rtnString;
+                return str.Substring(startchar, (strLength - startchar));
             }
             else
                 return null;
@@ -687,7 +680,7 @@ namespace WindowsApplication1
         private void foreColorToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Only text objects have a fore colour, so the dialog opens only for those.
-            if (m_tempObject != null && findCast((m_tempObject)) == "TextControl")
+            if (m_tempObject != null && findCast(m_tempObject) == "TextControl")
             {
                 if (colorDialog.ShowDialog() == DialogResult.OK)
                 {

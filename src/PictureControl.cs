@@ -96,8 +96,7 @@ namespace WindowsApplication1
 				base.OnDoubleClick (e);
 				return;
 			}
-			string path = this.browseDialog.FileName;
-			this.Path = path;
+			this.Path = this.browseDialog.FileName;
 			this.Height = this.picture.Height;
 			this.Width = this.picture.Width;
 			this.Invalidate();

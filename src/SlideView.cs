@@ -197,8 +197,7 @@ namespace WindowsApplication1
 						s1.X = cCtrl.X1 + cCtrl.Width/2;
 						s1.Y = cCtrl.Y1 + 2;
 				
-						Color c = cCtrl.ForeColor;
-						System.Drawing.SolidBrush solidBrush = new System.Drawing.SolidBrush(c);
+						System.Drawing.SolidBrush solidBrush = new System.Drawing.SolidBrush(cCtrl.ForeColor);
 				
 						e.Graphics.DrawString(cCtrl.Caption,font,solidBrush,s1,format);
 						solidBrush.Dispose();
@@ -240,8 +239,7 @@ namespace WindowsApplication1
 		{
 			// Squares are summed in int, so very large coordinate differences would overflow
 			// before the square root.
-			int d = (int)(Math.Sqrt((x2-x1)*(x2-x1) + (y2-y1)*(y2-y1)));
-			return d;
+			return (int)(Math.Sqrt((x2-x1)*(x2-x1) + (y2-y1)*(y2-y1)));
 		}
 		#endregion
 
@@ -259,12 +257,7 @@ namespace WindowsApplication1
 
 			System.Type type = obj.GetType();
 			String s = type.ToString();
-			
-			String[] s1; String s2;
-			char[] tok = {'.'};
-			s1 = s.Split(tok);
-			s2 = s1[1];
-			return s2;
+			return s.Split('.')[1];
 
 		}
 

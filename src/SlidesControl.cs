@@ -102,7 +102,7 @@ namespace WindowsApplication1 {
 
 			//Draw a rectangle around the control indicating the selection
 			int penWidth = 4;
-			Color col = new Color();
+			Color col;
 			if (selected) {
 				col = Color.FromArgb(102, 162, 231);
 			} else {
