@@ -241,9 +241,9 @@ namespace WindowsApplication1
         private void runTime_KeyDown(object sender, KeyEventArgs e)
         {
 
-            // Key value 46 is the Delete key. The control is removed only from the form, and its
-            // slide list loses it on the next refreshCurrentSlide.
-            if (e.KeyValue == 46) this.Controls.Remove((MainObject)sender);
+            // The control is removed only from the form, and its slide list loses it on the next
+            // refreshCurrentSlide.
+            if (e.KeyCode == Keys.Delete) this.Controls.Remove((MainObject)sender);
 
         }
 
